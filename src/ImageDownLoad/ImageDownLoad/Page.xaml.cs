@@ -55,8 +55,7 @@ namespace ImageDownLoad
         private void _downloader_DownloadProgressChanged(object sender, EventArgs e)
         {
             // Shows a textual status indicating loading progress
-            double d = System.Math.Floor(_downloader.DownloadProgress * 100);
-            this.txtProgress.Text = "Loading... " + d + "%";
+            this.txtProgress.Text = "Loading... " + System.Math.Floor(_downloader.DownloadProgress * 100) + "%";
         }
     }
 }
